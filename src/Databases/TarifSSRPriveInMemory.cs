@@ -1,0 +1,82 @@
+using OTAH_MAUI.BusinessObjects;
+using OTAH_MAUI.Models;
+using SQLite;
+using System;
+using System.Linq;
+
+namespace OTAH_MAUI.Databases
+{
+    public class TarifSSRPriveInMemory : TarifInMemory<TarifSSRPrive>
+    {
+        public TarifSSRPriveInMemory()
+        {
+        }
+
+        void InsertTarifPrive(int annee,
+                                string Groupe2,
+                                string Groupe1,
+                                string LibelleGroupe1,
+                                string LibelleCM,
+                                string Racine,
+                                string LibelleRacine,
+                                double DZF,
+                                double FZF,
+                                double TZB,
+                                double SZB,
+                                double TZF1,
+                                double TZF2,
+                                double TZF3,
+                                double SZH)
+        {
+            TarifSSRPrive ActivityItem = new()
+            {
+                Groupe2 = Groupe2,
+                Groupe1 = Groupe1,
+                CMRel = Groupe1.Substring(0, 2),
+                Groupe1Rel = Groupe1.Substring(2, Groupe1.Length - 3),
+                Libelle = LibelleGroupe1,
+                LibelleCM = LibelleCM,
+                Racine = Racine,
+                LibelleRacine = LibelleRacine,
+                DZF = DZF,
+                FZF = FZF,
+                TZB = TZB,
+                SZB = SZB,
+                TZF1 = TZF1,
+                TZF2 = TZF2,
+                TZF3 = TZF3,
+                SZH = SZH,
+                Annee = annee,
+            };
+            // LitDedie is true when the text after the last comma contains "dédié", compared in
+            // lower case. Split always returns at least one element, so the last segment always
+            // exists.
+            string[] LibelleGroupe1Segments = LibelleGroupe1.Split(',');
+            if (LibelleGroupe1Segments.Length > 0)
+            {
+                if (LibelleGroupe1Segments[LibelleGroupe1Segments.Length - 1].ToLower().Contains("dédié"))
+                {
+                    ActivityItem.LitDedie = true;
+                }
+                else
+                    ActivityItem.LitDedie = false;
+            }
+
+            _tarifs.Add(ActivityItem);
+        }
+
+        /// <summary>
+        /// Rows are appended to the existing list, so call Drop first to avoid duplicates on
+        /// reload.
+        /// </summary>
+        public override void BulkInsertData()
+        {
+            foreach (TarifSSRPrive element in GlobalVars.ListTarifSSRPrive)
+            {
+                InsertTarifPrive(element.Annee, element.Groupe2, element.Groupe1, element.Libelle, element.LibelleCM,
+                                        element.Racine, element.LibelleRacine, element.DZF, element.FZF, element.TZB, element.SZB,
+                                        element.TZF1, element.TZF2, element.TZF3, element.SZH);
+            }
+        }
+    }
+}
