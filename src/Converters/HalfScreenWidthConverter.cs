@@ -20,6 +20,21 @@ namespace OTAH_MAUI.Converters
         }
     }
 
+    public class ThirdScreenWidthConverter : IValueConverter
+    {
+        public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            var mainDisplayInfo = DeviceDisplay.MainDisplayInfo;
+            // 1080 pixels at density 2.5 gives 432 / 2.5 = 172.8; the bound value is ignored.
+            return mainDisplayInfo.Width / mainDisplayInfo.Density / 2.5;
+        }
+
+        public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            throw new NotImplementedException();
+        }
+    }
+
     public class ThirdScreenWidthMinus50Converter : IValueConverter
     {
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)

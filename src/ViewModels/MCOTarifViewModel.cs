@@ -7,7 +7,7 @@ using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using OTAH_MAUI.BusinessObjects;
 using OTAH_MAUI.Models;
-using OTAH_MAUI.Models.Enums;
+using static OTAH_MAUI.Models.Enums;
 
 /// <summary>
 /// Parent of the four detail tabs for one root group; children read its root, year and selected

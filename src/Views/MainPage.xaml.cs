@@ -1,5 +1,5 @@
 using OTAH_MAUI.Models;
-using OTAH_MAUI.Models.Enums;
+using static OTAH_MAUI.Models.Enums;
 
 namespace OTAH_MAUI.Views;
 

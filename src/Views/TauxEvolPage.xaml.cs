@@ -1,4 +1,5 @@
 using OTAH_MAUI.ViewModels;
+using OTAH_MAUI.Views.DataTemplates;
 
 namespace OTAH_MAUI.Views;
 
@@ -52,5 +53,10 @@ public partial class TauxEvolPage : ContentView
     private sealed partial class ItemTemplateLoader
     {
         internal TauxEvolPage root;
+
+        /// <summary>
+        /// Builds one row; the list then gives it its TauxEvolDetailModel as binding context.
+        /// </summary>
+        internal object LoadDataTemplate() => new TauxEvolItemDataTemplate();
     }
 }

@@ -51,8 +51,8 @@ public partial class ListeCMItemDataTemplate : ContentView
         // makes the tap do nothing.
         if(((TappedEventArgs)e).Parameter is CMListModel cm)
         {
-            // Every selected type other than MCOGHM opens the SSR/GME detail page.
-            if (GlobalVars.SelectedType == CMType.MCOGHM)
+            // Every selected type other than MCO opens the SSR/GME detail page.
+            if (GlobalVars.SelectedType == Enums.Types.MCO)
             {
                 await Navigation.PushAsync(new ListeMCOGHMPage(cm));
             }

@@ -2,8 +2,6 @@ using OTAH_MAUI.Models;
 using System;
 using Microsoft.Maui.Networking;
 using Microsoft.Maui.Controls;
-using OTAH_MAUI.Views.DataTemplates.CustomControl;
-using OTAH_MAUI.Classes.DataValue;
 
 namespace OTAH_MAUI.Views.DataTemplates;
 

@@ -1,5 +1,3 @@
-using OTAH_MAUI.Views.General;
-using OTAH_MAUI.Views.SSR;
 using OTAH_MAUI.BusinessObjects;
 
 namespace OTAH_MAUI.Views.DataTemplates;

@@ -34,8 +34,9 @@ namespace OTAH_MAUI.Views.DataTemplates.MCO
             nameof(NbJourneesHautes), typeof(string), typeof(ActiviteInfoGeneralesControl), default(string));
 
         /// <summary>
-        /// The labels bind by path without a Source, so they read the inherited BindingContext.
-        /// Renaming a property here does not update those bindings.
+        /// The labels bind by path to these properties, since the content's BindingContext is the
+        /// control itself; the caller binds them from its own context. Renaming a property here
+        /// does not update those bindings.
         /// </summary>
         public string NbEtab
         {
@@ -90,6 +91,9 @@ namespace OTAH_MAUI.Views.DataTemplates.MCO
         public ActiviteInfoGeneralesControl()
         {
             InitializeComponent();
+            // Only the content reads the control: the control keeps the caller's context, against
+            // which the caller's bindings of NbEtab... resolve.
+            Content.BindingContext = this;
         }
     }
 }
