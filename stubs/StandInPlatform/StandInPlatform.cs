@@ -205,13 +205,12 @@ public sealed class StandInPlatform : IDispatcherProvider, IDispatcher
         return true;
     }
 
-    public bool DispatchDelayed(TimeSpan delay, Action action)
-    {
-        Task.Delay(delay).ContinueWith(_ => queue.Add(action));
-        return true;
-    }
+    /// <summary>
+    /// Nothing in the app asks for a delayed dispatch or a dispatcher timer.
+    /// </summary>
+    public bool DispatchDelayed(TimeSpan delay, Action action) => throw new NotSupportedException();
 
-    public IDispatcherTimer CreateTimer() => new MainThreadTimer(this);
+    public IDispatcherTimer CreateTimer() => throw new NotSupportedException();
 
     /// <summary>
     /// Awaits in the app's event handlers resume on the main thread, as they do on the platform.
@@ -223,36 +222,6 @@ public sealed class StandInPlatform : IDispatcherProvider, IDispatcher
         public override void Send(SendOrPostCallback callback, object state) => platform.Invoke(() => callback(state));
 
         public override SynchronizationContext CreateCopy() => this;
-    }
-
-    private sealed class MainThreadTimer(StandInPlatform platform) : IDispatcherTimer
-    {
-        private Timer timer;
-
-        public TimeSpan Interval { get; set; }
-        public bool IsRepeating { get; set; } = true;
-        public bool IsRunning => timer != null;
-        public event EventHandler Tick;
-
-        public void Start()
-        {
-            timer ??= new Timer(_ => platform.Dispatch(OnTick), null, Interval, IsRepeating ? Interval : Timeout.InfiniteTimeSpan);
-        }
-
-        public void Stop()
-        {
-            timer?.Dispose();
-            timer = null;
-        }
-
-        private void OnTick()
-        {
-            if (!IsRepeating)
-            {
-                Stop();
-            }
-            Tick?.Invoke(this, EventArgs.Empty);
-        }
     }
 
     /// <summary>
