@@ -24,6 +24,8 @@ public class MCOTests
         Assert.Equal("05", Cmds(page).Single().CMKey);
         Screen.Type(page, "systeme nerveux");
         Screen.Wait(() => Cmds(page).Count == 1 && Cmds(page)[0].CMKey == "01");
+        Screen.Type(page, "05");
+        Screen.Wait(() => Cmds(page).Count == 1 && Cmds(page)[0].CMKey == "05");
         Screen.Type(page, "");
         Screen.Wait(() => Cmds(page).Count == 27);
         Screen.Type(page, "zzz");

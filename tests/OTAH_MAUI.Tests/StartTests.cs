@@ -12,10 +12,11 @@ public class StartTests
         Assert.IsType<SplashScreen>(splash.CurrentPage);
 
         var home = Screen.Home();
+        Screen.Click(home, "MCO");
 
         Assert.IsType<AppShell>(Screen.Platform.Window.Page);
         Assert.Equal(["Choisir le champ PMSI", "MCO", "SMR", "Choisir l'année", "2023", "2024", "Consulter les tarifs par", "CMD", "Libellé", "Sources"],
-            Screen.Texts(home).Select(text => text == "CM" ? "CMD" : text));
+            Screen.Texts(home));
         Assert.Equal(9, GlobalVars.ListActivite.Count);
         Assert.Equal(18, GlobalVars.ListTarifMCOPublic.Count);
         Assert.Equal(18, GlobalVars.ListTarifMCOPrive.Count);
