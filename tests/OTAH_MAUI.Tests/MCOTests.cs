@@ -9,6 +9,15 @@ public class MCOTests
 {
     private static List<CMListModel> Cmds(ListeMCOCMDPage page) => ((ListeMCOCMDViewModel)page.BindingContext).CMListModels.ToList();
 
+    /// <summary>
+    /// Every tab of the sheet has loaded the one row of that GHM.
+    /// </summary>
+    private static bool ShowsOnly(MCOTarifViewModel sheet, string ghm) =>
+        !sheet.IsLoading && sheet.TauxEvolViewModel.HasEvols && sheet.TauxEvolViewModel.TauxEvols is [var evol] && evol.GHM == ghm
+        && sheet.TarifPublicViewModel.TarifsMCO is [var tarifPublic] && tarifPublic.Groupe1 == ghm
+        && sheet.TarifPriveViewModel.TarifsMCO is [var tarifPrive] && tarifPrive.Groupe1 == ghm
+        && sheet.StatsViewModel.Activites is [var activite] && activite.GHM == ghm;
+
     [Fact]
     public void CmdListShowsEveryCmdWithItsCountAndFiltersItBySearch()
     {
@@ -63,7 +72,7 @@ public class MCOTests
             var list = Screen.Find<CollectionView>(Screen.Platform.Invoke(() => Screen.Named<Grid>(sheet, "ChildPagesContainer").Children.OfType<View>().Single(tab => tab.IsVisible)));
             return Screen.Platform.Rows(list).SelectMany(row => Screen.Texts(row)).ToList();
         }
-        Screen.Wait(() => !viewModel.IsLoading && viewModel.TauxEvolViewModel.HasEvols);
+        Screen.Wait(() => ShowsOnly(viewModel, "05M091"));
 
         Assert.Equal("Insuffisances cardiaques et états de choc circulatoire", Screen.Texts(sheet)[0]);
         Assert.Equal(["1", "2", "T"], Screen.Named<Grid>(sheet, "NumberPickerGrid").Children.OfType<Button>().Select(button => button.Text));
@@ -78,10 +87,7 @@ public class MCOTests
         Assert.Equal(["GHS", "1574", "|", "GHM", "05M091", "Public (ex-DGF)", "Nb Etab", "712", "Nb séjours", "749"], Tab("ButtonStats").Take(10));
 
         Screen.Click(sheet, "T");
-        Screen.Wait(() => viewModel.StatsViewModel.Activites is [{ GHM: "05M09T" }]
-            && viewModel.TarifPublicViewModel.TarifsMCO is [{ Groupe1: "05M09T" }]
-            && viewModel.TarifPriveViewModel.TarifsMCO is [{ Groupe1: "05M09T" }]
-            && viewModel.TauxEvolViewModel.TauxEvols is [{ GHM: "05M09T" }]);
+        Screen.Wait(() => ShowsOnly(viewModel, "05M09T"));
         Assert.Equal(["Tarif EXB", "-", "Tarif EXH", "-"], Tab("ButtonTarifPublic").SkipWhile(text => text != "Tarif EXB").Take(4).Select(text => text.Replace(" €", "")));
 
         var evols = viewModel.TauxEvolViewModel.TauxEvols;
