@@ -69,8 +69,8 @@ public class MCOTests
         IList<string> Tab(string name)
         {
             Screen.Platform.Click(Screen.Named<Button>(sheet, name));
-            var list = Screen.Find<CollectionView>(Screen.Platform.Invoke(() => Screen.Named<Grid>(sheet, "ChildPagesContainer").Children.OfType<View>().Single(tab => tab.IsVisible)));
-            return Screen.Platform.Rows(list).SelectMany(row => Screen.Texts(row)).ToList();
+            var tab = Screen.Platform.Invoke(() => Screen.Named<Grid>(sheet, "ChildPagesContainer").Children.OfType<View>().Single(tab => tab.IsVisible));
+            return Screen.Rows(tab).SelectMany(row => row).ToList();
         }
         Screen.Wait(() => ShowsOnly(viewModel, "05M091"));
 
@@ -137,10 +137,10 @@ public class MCOTests
         var sheetModel = (MCOTarifViewModel)sheet.BindingContext;
         Screen.Wait(() => sheetModel.TauxEvolViewModel.HasEvols && sheetModel.TarifPublicViewModel.HasTarifs);
 
-        var evol = Screen.Platform.Rows(Screen.Find<CollectionView>(Screen.Find<TauxEvolPage>(sheet))).Single();
-        Assert.Equal(["GHS", "1574", "|", "GHM", "05M091", "Public", "Tarif 2023", "2480.66 €", "Privé", "Tarif 2023", "1538.01 €"], Screen.Texts(evol));
-        var publicRow = Screen.Platform.Rows(Screen.Find<CollectionView>(Screen.Find<TarifPublicPage>(sheet))).Single();
+        var evol = Screen.Rows(Screen.Find<TauxEvolPage>(sheet)).Single();
+        Assert.Equal(["GHS", "1574", "|", "GHM", "05M091", "Public", "Tarif 2023", "2480.66 €", "Privé", "Tarif 2023", "1538.01 €"], evol);
+        var publicRow = Screen.Rows(Screen.Find<TarifPublicPage>(sheet)).Single();
         Assert.Equal(["GHS", "1574", "|", "GHM", "05M091", "Public 2023", "Borne basse", "2 J", "Borne haute", "12 J", "Tarif", "2480.66 €",
-            "Tarif EXB", "446.52 €", "Tarif EXH", "62.02 €"], Screen.Texts(publicRow));
+            "Tarif EXB", "446.52 €", "Tarif EXH", "62.02 €"], publicRow);
     }
 }

@@ -63,10 +63,10 @@ public static class Screen
     public static IList<string> Texts(Element root) => Platform.Texts(root);
 
     /// <summary>
-    /// The rows that the page's first list shows, each as its texts.
+    /// The rows that the first list of a page or tab shows, each as its texts.
     /// </summary>
-    public static List<IList<string>> Rows(Page page) =>
-        Platform.Rows(Find<CollectionView>(page)).Select(row => Platform.Texts(row)).ToList();
+    public static List<IList<string>> Rows(Element root) =>
+        Platform.Rows(Find<CollectionView>(root)).Select(row => Platform.Texts(row)).ToList();
 
     /// <summary>
     /// Taps the row of the page's first list whose texts hold the given text.
