@@ -44,8 +44,7 @@ public class RechercheMCOLibelleViewModel : INotifyPropertyChanged
     {
         IsLoading = true;
         TarifsLibelleMCO = new ObservableCollection<TarifMCOPublic>();
-        // Fire-and-forget load; until it ends the list is empty and an empty filter falls back to
-        // a null cache.
+        // Fire-and-forget load; until it ends the list is empty, and so is an emptied filter's.
         Task.Run(LoadDataAsync);
     }
 
@@ -53,7 +52,9 @@ public class RechercheMCOLibelleViewModel : INotifyPropertyChanged
     {
         _allTarifs = await Task.Run(() => App.TarifMCOPublicMgr.GetTarif(selectedYear).ToList());
 
-        TarifsLibelleMCO = await Task.Run(() => new ObservableCollection<TarifMCOPublic>(_allTarifs));
+        // A filter typed during the load keeps its own results.
+        if (string.IsNullOrWhiteSpace(_currentFilter))
+            TarifsLibelleMCO = await Task.Run(() => new ObservableCollection<TarifMCOPublic>(_allTarifs));
 
         IsLoading = false;
     }
@@ -85,8 +86,9 @@ public class RechercheMCOLibelleViewModel : INotifyPropertyChanged
 
         if (string.IsNullOrWhiteSpace(filter))
         {
-            // An empty filter reuses the cached list instead of querying again.
-            TarifsLibelleMCO = new ObservableCollection<TarifMCOPublic>(_allTarifs);
+            // An empty filter reuses the cached list instead of querying again; the load fills it
+            // if it has not ended.
+            TarifsLibelleMCO = new ObservableCollection<TarifMCOPublic>(_allTarifs ?? new List<TarifMCOPublic>());
         }
         else
         {

@@ -55,7 +55,9 @@ namespace OTAH_MAUI.ViewModels
         {
             // The unfiltered list is cached so clearing the filter shows it again without a query.
             _allTarifs = await System.Threading.Tasks.Task.Run(() => App.TarifSSRPublicMgr.GetTarif(selectedYear).ToList());
-            TarifsLibelleSSR = await System.Threading.Tasks.Task.Run(() => new ObservableCollection<TarifSSRPublic>(_allTarifs));
+            // A filter typed during the load keeps its own results.
+            if (string.IsNullOrWhiteSpace(_currentFilter))
+                TarifsLibelleSSR = await System.Threading.Tasks.Task.Run(() => new ObservableCollection<TarifSSRPublic>(_allTarifs));
             IsLoading = false;
         }
 
@@ -81,9 +83,8 @@ namespace OTAH_MAUI.ViewModels
 
             if (string.IsNullOrWhiteSpace(filter))
             {
-                // If this runs before loading finishes, _allTarifs is still null and the
-                // constructor throws.
-                TarifsLibelleSSR = new ObservableCollection<TarifSSRPublic>(_allTarifs);
+                // If this runs before loading finishes, the list stays empty until the load fills it.
+                TarifsLibelleSSR = new ObservableCollection<TarifSSRPublic>(_allTarifs ?? new List<TarifSSRPublic>());
             }
             else
                 TarifsLibelleSSR = new ObservableCollection<TarifSSRPublic>(App.TarifSSRPublicMgr.GetTarif(filter, selectedYear).ToList());

@@ -117,7 +117,7 @@ namespace OTAH_MAUI.ViewModels
 
             if (_parentViewModel.isCurrentYearSelected)
             {
-                _allTarifsPrivePastYear = await Task.Run(() => App.TarifMCOPriveMgr.GetTarifFromGroupe1Racine( _parentViewModel.SelectedTarifMCORacine, 2023).ToList());
+                _allTarifsPrivePastYear = await Task.Run(() => App.TarifMCOPriveMgr.GetTarifFromGroupe1Racine( _parentViewModel.SelectedTarifMCORacine, _parentViewModel.selectedYear - 1).ToList());
             }
             UpdateData();
         }
@@ -130,7 +130,7 @@ namespace OTAH_MAUI.ViewModels
             List<TarifMCOPrive> filteredTarifsPrive = new List<TarifMCOPrive>();
             List<TarifMCOPrive> filteredTarifsPrivePastYear = new List<TarifMCOPrive>();
 
-            // The rebuild runs off the UI thread; TarifsMCO is replaced and filled there, and
+            // The rebuild runs off the UI thread; TarifsMCO is replaced there, and
             // IsLoading is cleared only after the whole rebuild has finished.
             await Task.Run(async () =>
             {
@@ -146,18 +146,17 @@ namespace OTAH_MAUI.ViewModels
                 }
 
                 // When the current year is chosen, the list built just above is replaced by a new
-                // one that is filled item by item, so bindings see an empty list first and then
-                // one change per item.
+                // one, filled item by item before it is shown, so bindings see one change.
                 if (_parentViewModel.isCurrentYearSelected && _allTarifsPrivePastYear != null)
                 {
-                    TarifsMCO = new ObservableCollection<TarifMCO>();
+                    var tarifsMCO = new ObservableCollection<TarifMCO>();
                     foreach (TarifMCOPrive item in filteredTarifsPrive)
                     {
                         filteredTarifsPrivePastYear = _allTarifsPrivePastYear.Where(tarif => tarif.Groupe1.EndsWith(_parentViewModel.SelectedTarifMCOIndex)).ToList();
                         // Matches on both Groupe1 and Groupe2; with no match, TarifPrivePastYear
                         // is set to null, and with several, the first one is used.
                         TarifMCOPrive sameTarifPastYear = filteredTarifsPrivePastYear.Where(tarif => tarif.Groupe1 == item.Groupe1 && tarif.Groupe2 == item.Groupe2).FirstOrDefault();
-                        double? dbTauxEvol = App.TauxEvolMCOPriveMgr.GetTauxEvolPriveFromGHM(item.Groupe2, item.Groupe1).TauxEvolutionGlobale;
+                        double? dbTauxEvol = App.TauxEvolMCOPriveMgr.GetTauxEvolPriveFromGHM(item.Groupe2, item.Groupe1)?.TauxEvolutionGlobale;
 
                         // The stored rate is a fraction, so it is scaled to a percentage: 0.012345
                         // gives 1.2345, which is then rounded to 1.23; a null rate stays null and
@@ -173,8 +172,9 @@ namespace OTAH_MAUI.ViewModels
                             item.TauxEvolGlobal = Math.Round((double)tauxEvoldouble, 2, MidpointRounding.AwayFromZero);
                         }
 
-                        TarifsMCO.Add(item);
+                        tarifsMCO.Add(item);
                     }
+                    TarifsMCO = tarifsMCO;
                 }
 
             });

@@ -117,7 +117,7 @@ namespace OTAH_MAUI.ViewModels
             _allTarifsPublic = await Task.Run(() => App.TarifMCOPublicMgr.GetTarifFromGroupe1Racine( _parentViewModel.SelectedTarifMCORacine, _parentViewModel.selectedYear).ToList());
             if (_parentViewModel.isCurrentYearSelected)
             {
-                _allTarifsPublicPastYear = await Task.Run(() => App.TarifMCOPublicMgr.GetTarifFromGroupe1Racine( _parentViewModel.SelectedTarifMCORacine, 2023).ToList());
+                _allTarifsPublicPastYear = await Task.Run(() => App.TarifMCOPublicMgr.GetTarifFromGroupe1Racine( _parentViewModel.SelectedTarifMCORacine, _parentViewModel.selectedYear - 1).ToList());
             }
             UpdateData();
         }
@@ -145,19 +145,18 @@ namespace OTAH_MAUI.ViewModels
                 }
 
 
-                // For the current year, the list set just above is thrown away and rebuilt with
-                // comparison data, so each item is added one at a time and every addition raises
-                // CollectionChanged.
+                // For the current year, the list set just above is replaced by one rebuilt with
+                // comparison data, filled before it is shown since this runs off the UI thread.
                 if (_parentViewModel.isCurrentYearSelected && _allTarifsPublicPastYear != null)
                 {
-                    TarifsMCO = new ObservableCollection<TarifMCO>();
+                    var tarifsMCO = new ObservableCollection<TarifMCO>();
                     foreach (TarifMCOPublic item in filteredTarifsPublic)
                     {
                         filteredTarifsPublicPastYear = _allTarifsPublicPastYear.Where(tarif => tarif.Groupe1.EndsWith(_parentViewModel.SelectedTarifMCOIndex)).ToList();
                         // An item with no matching Groupe1 and Groupe2 from last year gets a null
                         // TarifPublicPastYear; when several match, the first one wins.
                         TarifMCOPublic sameTarifPastYear = filteredTarifsPublicPastYear.Where(tarif => tarif.Groupe1 == item.Groupe1 && tarif.Groupe2 == item.Groupe2).FirstOrDefault();
-                        double? dbTauxEvol = App.TauxEvolMCOPublicMgr.GetTauxEvolPublicFromGHM(item.Groupe2, item.Groupe1).TauxEvolutionGlobale;
+                        double? dbTauxEvol = App.TauxEvolMCOPublicMgr.GetTauxEvolPublicFromGHM(item.Groupe2, item.Groupe1)?.TauxEvolutionGlobale;
 
                         // The fraction is turned into a percentage and rounded to two places, so
                         // 0.012345 becomes 1.23; a null rate skips the assignment.
@@ -170,8 +169,9 @@ namespace OTAH_MAUI.ViewModels
                             item.TauxEvolGlobal = Math.Round((double)tauxEvoldouble, 2, MidpointRounding.AwayFromZero);
                         }
 
-                        TarifsMCO.Add(item);
+                        tarifsMCO.Add(item);
                     }
+                    TarifsMCO = tarifsMCO;
 
                 }
 

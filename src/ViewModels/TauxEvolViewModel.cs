@@ -118,10 +118,10 @@ namespace OTAH_MAUI.ViewModels
             // A fresh collection replaces the old one, so rows from an earlier suffix never mix
             // with the new ones.
             TauxEvols = new ObservableCollection<TauxEvolDetailModel>();
-            // Rows are added from a worker thread while the new collection is already exposed to
-            // bindings.
+            // Rows are built on a worker thread in a collection that is shown only once filled.
             await Task.Run(async () => {
                 await Task.Delay(300);
+                var tauxEvols = new ObservableCollection<TauxEvolDetailModel>();
                 // Before the initial load completes the list is null, filteredTarifs stays empty
                 // and HasEvols ends false.
                 if (_allTarifsPublic != null)
@@ -134,54 +134,54 @@ namespace OTAH_MAUI.ViewModels
                 {
                     if(!DisplayPastYear)
                     {
-                        // The comparison years are fixed at 2023 and 2024 here, independent of the
-                        // selected year.
-                        var pastTarif = App.TarifMCOPublicMgr.GetTarifFromGroupe1(tarif.Groupe2, tarif.Groupe1, 2023);
-                        var pastTarifPrive = App.TarifMCOPriveMgr.GetTarifFromGroupe1(tarif.Groupe2, tarif.Groupe1, 2023);
+                        // Only the selected year is shown, in the past-year fields.
+                        var pastTarif = App.TarifMCOPublicMgr.GetTarifFromGroupe1(tarif.Groupe2, tarif.Groupe1, _parentViewModel.selectedYear);
+                        var pastTarifPrive = App.TarifMCOPriveMgr.GetTarifFromGroupe1(tarif.Groupe2, tarif.Groupe1, _parentViewModel.selectedYear);
                         var tauxEvol = new TauxEvolDetailModel
                         {
                             GHM = tarif.Groupe1,
                             GHS = tarif.Groupe2,
-                            CurrentYear = 2024,
-                            PastYear = 2023,
-                            TarifPublicPastYear = pastTarif.TarifEuro,
-                            TarifPrivePastYear = pastTarifPrive.TarifEuro,
+                            CurrentYear = _parentViewModel.selectedYear + 1,
+                            PastYear = _parentViewModel.selectedYear,
+                            TarifPublicPastYear = pastTarif?.TarifEuro ?? 0,
+                            TarifPrivePastYear = pastTarifPrive?.TarifEuro ?? 0,
                             DisplayingCurrentYear = false
                         };
-                        TauxEvols.Add(tauxEvol);
+                        tauxEvols.Add(tauxEvol);
                     }
                     else
                     {
-                        // Each row costs five lookups; every result is dereferenced without a null
-                        // check, so a code missing from any table throws inside the task.
+                        // Each row costs five lookups; a code missing from a table leaves its
+                        // fields empty, and a missing past-year tariff at 0, shown as "-".
                         var actualTarifPrive = App.TarifMCOPriveMgr.GetTarifFromGroupe1(tarif.Groupe2, tarif.Groupe1, (int)GlobalVars.SelectedYear);
                         var tauxEvolPublic = App.TauxEvolMCOPublicMgr.GetTauxEvolPublicFromGHM(tarif.Groupe2, tarif.Groupe1);
                         var tauxEvolPrive = App.TauxEvolMCOPriveMgr.GetTauxEvolPriveFromGHM(tarif.Groupe2, tarif.Groupe1);
-                        var pastTarif = App.TarifMCOPublicMgr.GetTarifFromGroupe1(tarif.Groupe2, tarif.Groupe1, 2023);
-                        var pastTarifPrive = App.TarifMCOPriveMgr.GetTarifFromGroupe1(tarif.Groupe2, tarif.Groupe1, 2023);
+                        var pastTarif = App.TarifMCOPublicMgr.GetTarifFromGroupe1(tarif.Groupe2, tarif.Groupe1, _parentViewModel.selectedYear - 1);
+                        var pastTarifPrive = App.TarifMCOPriveMgr.GetTarifFromGroupe1(tarif.Groupe2, tarif.Groupe1, _parentViewModel.selectedYear - 1);
                         var tauxEvol = new TauxEvolDetailModel
                         {
                             GHM = tarif.Groupe1,
                             GHS = tarif.Groupe2,
-                            CurrentYear = 2024,
-                            PastYear = 2023,
+                            CurrentYear = _parentViewModel.selectedYear,
+                            PastYear = _parentViewModel.selectedYear - 1,
                             TarifPublic = tarif.TarifEuro,
-                            TarifPublicPastYear = pastTarif.TarifEuro,
-                            TarifPrive = actualTarifPrive.TarifEuro,
-                            TarifPrivePastYear = pastTarifPrive.TarifEuro,
-                            TauxEvolutionGlobalePublic = tauxEvolPublic.TauxEvolutionGlobale,
-                            ReintegrationListeSusPublic = tauxEvolPublic.ReintegrationListeSus,
-                            MesuresSoutienSpePublic = tauxEvolPublic.MesuresSoutienSpe,
-                            AutresMesuresPublic = tauxEvolPublic.AutresMesures,
-                            TauxEvolutionGlobalePrive = tauxEvolPrive.TauxEvolutionGlobale,
-                            ReintegrationListeSusPrive = tauxEvolPrive.ReintegrationListeSus,
-                            MesuresSoutienSpePrive = tauxEvolPrive.MesuresSoutienSpe,
-                            AutresMesuresPrive = tauxEvolPrive.AutresMesures,
+                            TarifPublicPastYear = pastTarif?.TarifEuro ?? 0,
+                            TarifPrive = actualTarifPrive?.TarifEuro,
+                            TarifPrivePastYear = pastTarifPrive?.TarifEuro ?? 0,
+                            TauxEvolutionGlobalePublic = tauxEvolPublic?.TauxEvolutionGlobale,
+                            ReintegrationListeSusPublic = tauxEvolPublic?.ReintegrationListeSus,
+                            MesuresSoutienSpePublic = tauxEvolPublic?.MesuresSoutienSpe,
+                            AutresMesuresPublic = tauxEvolPublic?.AutresMesures,
+                            TauxEvolutionGlobalePrive = tauxEvolPrive?.TauxEvolutionGlobale,
+                            ReintegrationListeSusPrive = tauxEvolPrive?.ReintegrationListeSus,
+                            MesuresSoutienSpePrive = tauxEvolPrive?.MesuresSoutienSpe,
+                            AutresMesuresPrive = tauxEvolPrive?.AutresMesures,
                             DisplayingCurrentYear = true
                         };
-                        TauxEvols.Add(tauxEvol);
+                        tauxEvols.Add(tauxEvol);
                     }
                 }
+                TauxEvols = tauxEvols;
             });
             UpdateHasTauxEvols();
             _parentViewModel.IsLoading = false;

@@ -1,3 +1,5 @@
+using System.Collections.Specialized;
+using System.ComponentModel;
 using OTAH_MAUI.BusinessObjects;
 using OTAH_MAUI.Models;
 using OTAH_MAUI.ViewModels;
@@ -86,8 +88,15 @@ public class MCOTests
         Assert.Contains("  ∆ = 1.5%", Tab("ButtonTarifPrive"));
         Assert.Equal(["GHS", "1574", "|", "GHM", "05M091", "Public (ex-DGF)", "Nb Etab", "712", "Nb séjours", "749"], Tab("ButtonStats").Take(10));
 
+        var changesOffTheMainThread = 0;
+        void Watch(INotifyPropertyChanged tab, Func<INotifyCollectionChanged> list) => tab.PropertyChanged += (_, _) =>
+            list().CollectionChanged += (_, _) => changesOffTheMainThread += Screen.Platform.IsDispatchRequired ? 1 : 0;
+        Watch(viewModel.TauxEvolViewModel, () => viewModel.TauxEvolViewModel.TauxEvols);
+        Watch(viewModel.TarifPublicViewModel, () => viewModel.TarifPublicViewModel.TarifsMCO);
+        Watch(viewModel.TarifPriveViewModel, () => viewModel.TarifPriveViewModel.TarifsMCO);
         Screen.Click(sheet, "T");
         Screen.Wait(() => ShowsOnly(viewModel, "05M09T"));
+        Assert.Equal(0, changesOffTheMainThread);
         Assert.Equal(["Tarif EXB", "-", "Tarif EXH", "-"], Tab("ButtonTarifPublic").SkipWhile(text => text != "Tarif EXB").Take(4).Select(text => text.Replace(" €", "")));
 
         var evols = viewModel.TauxEvolViewModel.TauxEvols;

@@ -28,8 +28,8 @@ public partial class ListeGMEItemDataTemplate : ContentView
     public ListeGMEItemDataTemplate()
     {
         InitializeComponent();
-        // Bindings in the XAML, including the tap parameter, resolve against this view, so CMKey
-        // and CMValue must be set on the view itself.
+        // Used alone, the bindings read CMKey and CMValue set on the view itself; in a list, the
+        // row's item replaces this context, so the bindings and the tap parameter read the item.
         BindingContext = this; // Assurer que le contexte de liaison est correct
     }
 
