@@ -58,13 +58,23 @@ namespace OTAH_MAUI
                 InitResourceDictionary();
 
                 //launch db init
-                Task.Run(async () =>
+                try
                 {
-                    // Wait blocks this background thread until the load ends, so the shell never
-                    // opens with empty lists or unset managers. An exception from the load
-                    // surfaces here and stops the switch to the shell.
-                    await InitDBAsync(Constants.DatabasePath);
-                }).Wait();
+                    Task.Run(async () =>
+                    {
+                        // Wait blocks this background thread until the load ends, so the shell
+                        // never opens with empty lists or unset managers. An exception from the
+                        // load surfaces here, is shown on the splash screen and stops the switch
+                        // to the shell.
+                        await InitDBAsync(Constants.DatabasePath);
+                    }).Wait();
+                }
+                catch (Exception ex)
+                {
+                    await MainThread.InvokeOnMainThreadAsync(() => MainPage.DisplayAlertAsync("Erreur",
+                        $"Les données n'ont pas pu être chargées : {ex.GetBaseException().Message}", "OK"));
+                    return;
+                }
 
                 // The splash stays up at least this extra two seconds even when loading is
                 // instant.

@@ -1,12 +1,13 @@
 // Stand-in for the Android platform, which does not exist on plain net10.0: it does the platform's
 // part and no more. It owns the main thread and its dispatcher, creates the app's local data
 // folder, gives the Application and its window a handler context that serves the app's services
-// and animations, creates and starts the window, shows the shell's content, and realizes and taps
-// list rows and buttons as the platform's views would.
+// and animations, creates and starts the window, shows the shell's content and the app's alerts,
+// and realizes and taps list rows and buttons as the platform's views would.
 using System.Collections.Concurrent;
 using System.Reflection;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Maui.Animations;
+using Microsoft.Maui.Controls.Internals;
 using Microsoft.Maui.Dispatching;
 
 namespace OTAH_MAUI.Stubs;
@@ -50,11 +51,22 @@ public sealed class StandInPlatform : IDispatcherProvider, IDispatcher
                     platform.Dispatch(() => ShowContent(shell));
                 }
             };
+            platform.ShowPage();
             ((IWindow)platform.Window).Created();
             ((IWindow)platform.Window).Activated();
             return 0;
         });
         return platform;
+    }
+
+    /// <summary>
+    /// The first page, the splash, is shown on the platform, and the window takes alerts from it.
+    /// </summary>
+    private void ShowPage()
+    {
+        typeof(VisualElement).GetProperty("IsPlatformEnabled", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)!.SetValue(Window.Page, true);
+        var alerts = typeof(Window).GetProperty("AlertManager", BindingFlags.Instance | BindingFlags.NonPublic)!.GetValue(Window);
+        alerts!.GetType().GetMethod("Subscribe")!.Invoke(alerts, null);
     }
 
     /// <summary>
@@ -226,11 +238,18 @@ public sealed class StandInPlatform : IDispatcherProvider, IDispatcher
 
     /// <summary>
     /// The handler of the Application and of its window: its context serves the app's own
-    /// services, and the animation manager that the fades of SplashScreen and MainPage look for.
+    /// services, the animation manager that the fades of SplashScreen and MainPage look for, and
+    /// the alert dialog, which writes the alert to the output and is closed at once.
     /// </summary>
-    private sealed class ElementHandler(IServiceProvider appServices) : IElementHandler, IServiceProvider
+    private sealed class ElementHandler(IServiceProvider appServices) : IElementHandler, IKeyedServiceProvider
     {
         private readonly IAnimationManager animationManager = new AnimationManager(new Ticker());
+
+        private readonly Func<Page, AlertArguments, Task<bool>> showAlert = (_, alert) =>
+        {
+            Console.WriteLine($"{alert.Title}: {alert.Message} [{alert.Cancel}]");
+            return Task.FromResult(false);
+        };
 
         public IMauiContext MauiContext { get; private set; }
         public IElement VirtualView { get; private set; }
@@ -238,6 +257,12 @@ public sealed class StandInPlatform : IDispatcherProvider, IDispatcher
 
         public object GetService(Type serviceType) =>
             serviceType == typeof(IAnimationManager) ? animationManager : appServices.GetService(serviceType);
+
+        public object GetKeyedService(Type serviceType, object serviceKey) =>
+            Equals(serviceKey, "Microsoft.Maui.Controls.DisplayAlert") ? showAlert : ((IKeyedServiceProvider)appServices).GetKeyedService(serviceType, serviceKey);
+
+        public object GetRequiredKeyedService(Type serviceType, object serviceKey) =>
+            GetKeyedService(serviceType, serviceKey) ?? throw new InvalidOperationException($"No {serviceType} for {serviceKey}.");
 
         public void SetMauiContext(IMauiContext mauiContext) => MauiContext = mauiContext;
 

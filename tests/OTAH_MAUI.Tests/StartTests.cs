@@ -1,3 +1,4 @@
+using System.Diagnostics;
 using OTAH_MAUI.Models;
 using OTAH_MAUI.Views;
 
@@ -26,5 +27,24 @@ public class StartTests
         Assert.Equal(8, GlobalVars.ListTarifSSRPrive.Count);
         Assert.Equal(18, App.TarifMCOPublicMgr.GetTarifCount());
         Assert.Equal(9, App.TarifSSRPublicMgr.GetTarifCount());
+    }
+
+    [Fact]
+    public void StartWithADatabaseThatCannotBeWrittenShowsTheErrorOnTheSplash()
+    {
+        // A folder holds the database's path, so the bundled database can't be copied there.
+        var data = Directory.CreateTempSubdirectory().FullName;
+        var path = Directory.CreateDirectory(Path.Combine(data, Constants.DatabaseFilename)).FullName;
+        var start = new ProcessStartInfo("dotnet", [Path.Combine(AppContext.BaseDirectory, "StandInPlatform.dll")]) { RedirectStandardOutput = true };
+        start.Environment["XDG_DATA_HOME"] = data;
+        using var platform = Process.Start(start)!;
+        string line;
+        while ((line = platform.StandardOutput.ReadLine()) != null && !line.StartsWith("Erreur"))
+        {
+        }
+        platform.Kill();
+
+        Assert.StartsWith("Erreur: Les données n'ont pas pu être chargées : ", line);
+        Assert.Contains(path, line);
     }
 }
