@@ -13,7 +13,7 @@ namespace OTAH_MAUI.Databases
         private List<Activite> _activites = new List<Activite>();
 
         /// <summary>
-        /// Constructeyur
+        /// Constructeur
         /// </summary>
         public ActiviteInMemory()
         {

@@ -10,7 +10,7 @@ namespace OTAH_MAUI.Databases;
 public class DatabaseService
 {
     /// <summary>
-    /// Conenction property
+    /// Connection property
     /// </summary>
     private SQLiteConnection _connection { get; }
 
@@ -28,9 +28,9 @@ public class DatabaseService
     }
 
     /// <summary>
-    /// Gets all tasks from the database.
+    /// Gets all activities from the database.
     /// </summary>
-    /// <returns>A list of all tasks.</returns>
+    /// <returns>A list of all activities.</returns>
     public List<Activite> GetAllItemsActivite()
     {
         // Reads the whole table into memory at once, with no filtering in SQL.

@@ -9,7 +9,7 @@ namespace OTAH_MAUI.Databases
     public class TarifMCOPublicInMemory : TarifInMemory<TarifMCOPublic>
     {
         /// <summary>
-        /// Constructeyur
+        /// Constructeur
         /// </summary>
         public TarifMCOPublicInMemory()
         {
@@ -21,22 +21,22 @@ namespace OTAH_MAUI.Databases
         private void InsertTarifPublic(int annee, string Groupe2, string Groupe1, string Libelle, int BorneBasse, int BorneHaute, double TarifEuro, double TarifEXB, double TarifEXH)
         {
             // Each call creates a new tariff, copying fields from the source item.
-            TarifMCOPublic a = new TarifMCOPublic();
-            a.Groupe2 = Groupe2;
-            a.Groupe1 = Groupe1;
+            TarifMCOPublic tarif = new TarifMCOPublic();
+            tarif.Groupe2 = Groupe2;
+            tarif.Groupe1 = Groupe1;
             // The first two characters of Groupe1 are the CM code. Groupe1 must hold at least two
             // characters, or Substring throws.
-            a.CMRel = Groupe1.Substring(0, 2);
+            tarif.CMRel = Groupe1.Substring(0, 2);
             // Takes Length - 3 characters starting at index 2. For a 5-character Groupe1 this
             // keeps the two middle characters, so "01C12" gives "C1". A Groupe1 shorter than 3
             // characters throws.
-            a.Groupe1Rel = Groupe1.Substring(2, (Groupe1.Length - 3)); ;
-            a.BorneBasse = BorneBasse;
-            a.BorneHaute = BorneHaute;
-            a.TarifEuro = TarifEuro;
-            a.TarifEXB = TarifEXB;
-            a.TarifEXH = TarifEXH;
-            a.Annee = annee;
+            tarif.Groupe1Rel = Groupe1.Substring(2, (Groupe1.Length - 3)); ;
+            tarif.BorneBasse = BorneBasse;
+            tarif.BorneHaute = BorneHaute;
+            tarif.TarifEuro = TarifEuro;
+            tarif.TarifEXB = TarifEXB;
+            tarif.TarifEXH = TarifEXH;
+            tarif.Annee = annee;
 
             // Split always returns at least one element, so the last element, the text after the
             // final comma, is always present.
@@ -45,21 +45,21 @@ namespace OTAH_MAUI.Databases
             {
                 //check if the word très courte durée is in the variable Libelle 
                 if (Lib[Lib.Length - 1].ToLower().Contains("très courte durée"))
-                    a.TresCourteDuree = true;
+                    tarif.TresCourteDuree = true;
                 else
-                    a.TresCourteDuree = false;
+                    tarif.TresCourteDuree = false;
             }
             //remove the word très courte durée from the variable Libelle
-            a.Libelle = Libelle;
+            tarif.Libelle = Libelle;
             // Only the exact text ", très courte durée", case-sensitive, is cut, along with
             // everything after it. The flag above ignores case, so it can be true while the
             // libellé keeps the words.
             if (Libelle.Contains(", très courte durée"))
-                a.Libelle = Libelle.Remove(Libelle.IndexOf(", très courte durée"));
+                tarif.Libelle = Libelle.Remove(Libelle.IndexOf(", très courte durée"));
             
             // Appends without a duplicate check. The manager's empty-store test is what prevents a
             // second load.
-            _tarifs.Add(a);
+            _tarifs.Add(tarif);
         }
 
         /// <summary>

@@ -28,7 +28,7 @@ namespace OTAH_MAUI.Databases
                                 double TZF3,
                                 double SZH)
         {
-            TarifSSRPrive ActivityItem = new()
+            TarifSSRPrive tarif = new()
             {
                 Groupe2 = Groupe2,
                 Groupe1 = Groupe1,
@@ -56,13 +56,13 @@ namespace OTAH_MAUI.Databases
             {
                 if (LibelleGroupe1Segments[LibelleGroupe1Segments.Length - 1].ToLower().Contains("dédié"))
                 {
-                    ActivityItem.LitDedie = true;
+                    tarif.LitDedie = true;
                 }
                 else
-                    ActivityItem.LitDedie = false;
+                    tarif.LitDedie = false;
             }
 
-            _tarifs.Add(ActivityItem);
+            _tarifs.Add(tarif);
         }
 
         /// <summary>

@@ -28,7 +28,7 @@ namespace OTAH_MAUI.Databases
                                 double TZF3,
                                 double SZH)
         {
-            TarifSSRPublic ActivityItem = new()
+            TarifSSRPublic tarif = new()
             {
                 Groupe2 = Groupe2,
                 Groupe1 = Groupe1,
@@ -55,13 +55,13 @@ namespace OTAH_MAUI.Databases
             {
                 if (LibelleSegments[LibelleSegments.Length - 1].ToLower().Contains("dédié"))
                 {
-                    ActivityItem.LitDedie = true;
+                    tarif.LitDedie = true;
                 }
                 else
-                    ActivityItem.LitDedie = false;
+                    tarif.LitDedie = false;
             }
 
-            _tarifs.Add(ActivityItem);
+            _tarifs.Add(tarif);
         }
 
         /// <summary>

@@ -11,9 +11,9 @@ namespace OTAH_MAUI.Managers
         public ActiviteInMemory dbAct;
 
         /// <summary>
-        /// Counts every loaded activity row, although the name says public tariffs.
+        /// Counts every loaded activity row.
         /// </summary>
-        public int GetTarifPublicCount() => dbAct.GetItemsCount();
+        public int GetActiviteCount() => dbAct.GetItemsCount();
 
         public Activite GetActivite(String GHS, String GHM) => dbAct.GetActivite<Activite>(GHS, GHM);
 

@@ -10,7 +10,7 @@ namespace OTAH_MAUI.Managers
     public class TarifMCOPublicManager: TarifManager<TarifMCOPublic, TarifMCOPublicInMemory>
     {
         /// <summary>
-        /// Constructeyur
+        /// Constructeur
         /// </summary>
         public TarifMCOPublicManager() : base()
         {

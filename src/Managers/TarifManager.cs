@@ -17,7 +17,7 @@ namespace OTAH_MAUI.Managers
         public TIM db;
 
         /// <summary>
-        /// Constructeyur
+        /// Constructeur
         /// </summary>
         public TarifManager()
         {

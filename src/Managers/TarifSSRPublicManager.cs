@@ -10,7 +10,7 @@ namespace OTAH_MAUI.Managers
     public class TarifSSRPublicManager : TarifManager<TarifSSRPublic, TarifSSRPublicInMemory>
     {
         /// <summary>
-        /// Constructeyur
+        /// Constructeur
         /// </summary>
         public TarifSSRPublicManager() : base()
         {

@@ -38,7 +38,7 @@ namespace OTAH_MAUI.Managers
         /// </summary>
         /// <param name="item">The item to save.</param>
         /// <returns>The result of the save.</returns>
-        public int SaveTask(TauxEvolMCOPrive item)
+        public int SaveItem(TauxEvolMCOPrive item)
         {
             // Returns whatever count the store reports for the save.
             return db.SaveItem(item);

@@ -15,7 +15,7 @@ namespace OTAH_MAUI.Managers
         TauxEvolMCOPublicInMemory db;
 
         /// <summary>
-        /// Constructeyur
+        /// Constructeur
         /// </summary>
         public TauxEvolMCOPublicManager() 
         {
@@ -28,7 +28,7 @@ namespace OTAH_MAUI.Managers
         /// </summary>
         /// <param name="item">The item to save.</param>
         /// <returns>The result of the save.</returns>
-        public int SaveTask(TauxEvolMCOPublic item)
+        public int SaveItem(TauxEvolMCOPublic item)
         {
             return db.SaveItem(item);
         }

@@ -47,10 +47,10 @@ namespace OTAH_MAUI.ViewModels
         private void LoadMainList(string filter = "")
         {
             CMListModels.Clear();
-            var temp = App.CMSSRMgr.getAllCM();
+            var ListCMSSR = App.CMSSRMgr.getAllCM();
             if(string.IsNullOrWhiteSpace(filter))
             {
-                foreach (var cmlist in temp)
+                foreach (var cmlist in ListCMSSR)
                 {
                     var r = new CMListModel
                     {
@@ -66,7 +66,7 @@ namespace OTAH_MAUI.ViewModels
                 // The key test is case-insensitive only; the label test also strips accents from
                 // both sides, so "e" matches "é".
                 var filterLower = filter.ToLower();
-                var filteredCMlist = temp.Where(cmlist =>
+                var filteredCMlist = ListCMSSR.Where(cmlist =>
                     cmlist.Key.ToLower().Contains(filterLower) || App.CMSSRMgr.RemoveAccent(cmlist.Value.ToLower()).Contains(App.CMSSRMgr.RemoveAccent(filterLower)));
 
                 foreach (var cmlist in filteredCMlist)

@@ -48,11 +48,11 @@ namespace OTAH_MAUI.ViewModels
         private void LoadMainList(string filter = "")
         {
             GMEListModels.Clear();
-            var temp = App.CMSSRMgr.getAllGroupe1RacineFromCM(SelectedCM.CMKey);
+            var ListGMESSR = App.CMSSRMgr.getAllGroupe1RacineFromCM(SelectedCM.CMKey);
             // Filter is lowercased once here; an empty filter keeps the whole list.
             filter = filter.ToLower();
-            var filteredGMElist = string.IsNullOrWhiteSpace(filter) ? temp :
-                temp.Where(cmlist => 
+            var filteredGMElist = string.IsNullOrWhiteSpace(filter) ? ListGMESSR :
+                ListGMESSR.Where(cmlist => 
                     cmlist.Key.ToLower().Contains(filter) || App.CMSSRMgr.RemoveAccent(cmlist.Value.ToLower()).Contains(App.CMSSRMgr.RemoveAccent(filter)));
 
             foreach (var cmlist in filteredGMElist)

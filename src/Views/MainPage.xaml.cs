@@ -21,10 +21,10 @@ public partial class MainPage : ContentPage
         Year2Button.Text = 2024.ToString();
         // The layout starts at opacity 0.1 in XAML and fades in on every appearance, including
         // returns from pushed pages.
-        Appearing += MainPage_Apprearing;
+        Appearing += MainPage_Appearing;
 	}
 
-    private async void MainPage_Apprearing(object? sender, EventArgs e)
+    private async void MainPage_Appearing(object? sender, EventArgs e)
     {
         await MainLayout.FadeTo(1.0, 400);
     }
