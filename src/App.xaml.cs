@@ -165,15 +165,15 @@ namespace OTAH_MAUI
             TauxEvolMCOPublicMgr.LoadData();
             TauxEvolMCOPriveMgr.LoadData();
             ActiviteMgr.LoadData();
-            // Built only after TarifMCOPublicMgr.LoadData, with the year fixed at 2024.
-            CMDMCOMgr = new CMMCOManager(TarifMCOPublicMgr, 2024);
+            // Built only after TarifMCOPublicMgr.LoadData, with the year fixed at the current one.
+            CMDMCOMgr = new CMMCOManager(TarifMCOPublicMgr, (int)Enums.Years.Annee_Courante);
 
 
             TarifSSRPublicMgr.LoadData();
             TarifSSRPriveMgr.LoadData();
             // Same order rule as for MCO: the SSR public tariffs are loaded first, year fixed at
-            // 2024.
-            CMSSRMgr = new CMSSRManager(TarifSSRPublicMgr, 2024);
+            // the current one.
+            CMSSRMgr = new CMSSRManager(TarifSSRPublicMgr, (int)Enums.Years.Annee_Courante);
 
             stopwatch.Stop();
             Console.WriteLine($"Time elapsed for InitManagers: {stopwatch.ElapsedMilliseconds} ms");

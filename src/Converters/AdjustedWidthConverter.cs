@@ -18,7 +18,7 @@ namespace OTAH_MAUI.Converters
                 double val = (double)value;
                 // A double value shrinks the width by that fraction, so 0.25 gives 162 from 216.
                 // Any other value returns the plain half-width.
-                return (double)width*(1 - val);
+                return width*(1 - val);
             }
             return width;
         }

@@ -30,7 +30,7 @@ namespace OTAH_MAUI.Databases
             // Takes Length - 3 characters starting at index 2. For a 5-character Groupe1 this
             // keeps the two middle characters, so "01C12" gives "C1". A Groupe1 shorter than 3
             // characters throws.
-            tarif.Groupe1Rel = Groupe1.Substring(2, (Groupe1.Length - 3)); ;
+            tarif.Groupe1Rel = Groupe1.Substring(2, (Groupe1.Length - 3));
             tarif.BorneBasse = BorneBasse;
             tarif.BorneHaute = BorneHaute;
             tarif.TarifEuro = TarifEuro;

@@ -31,7 +31,7 @@ namespace OTAH_MAUI.Databases
         {
             // Appends without checking for duplicates, so calling BulkInsertData twice doubles
             // every row.
-            _tauxEvolPrives.Add((TauxEvolMCOPrive)item);
+            _tauxEvolPrives.Add(item);
             return 0;
         }
 

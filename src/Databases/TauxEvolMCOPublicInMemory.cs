@@ -31,7 +31,7 @@ namespace OTAH_MAUI.Databases
         {
             // Appends without checking for duplicates, so calling BulkInsertData twice doubles
             // every row.
-            _tauxEvolPublics.Add((TauxEvolMCOPublic)item);
+            _tauxEvolPublics.Add(item);
             return 0;
         }
 

@@ -89,7 +89,7 @@ namespace OTAH_MAUI.Managers
             // The count list is keyed by whatever db returns, so an unknown code gives zero.
             if (Groupe1CountList.ContainsKey(CM))
             {
-                return (int)Groupe1CountList[CM];
+                return Groupe1CountList[CM];
             }
             return 0;
         }

@@ -20,8 +20,7 @@ namespace OTAH_MAUI.Models
             public double? TauxEvolutionGlobalePublic { get; set; }
             public double? ReintegrationListeSusPublic { get; set; }
             public double? MesuresSoutienSpePublic { get; set; }
-            public double? AutresMesuresPublic { get; set; 
-}
+            public double? AutresMesuresPublic { get; set; }
             public double? TauxEvolutionGlobalePrive { get; set; }
             public double? ReintegrationListeSusPrive { get; set; }
             public double? MesuresSoutienSpePrive { get; set; }

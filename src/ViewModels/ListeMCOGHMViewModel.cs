@@ -39,8 +39,6 @@ public class ListeMCOGHMViewModel : INotifyPropertyChanged
     public ListeMCOGHMViewModel(CMListModel selectedCM)
     {
         GHMGMEListModels = new ObservableCollection<GHMGMEListModel>();
-        // This placeholder is replaced on the next line and has no effect.
-        SelectedCM = new CMListModel();
         SelectedCM = selectedCM;
         LoadMainList();
     }

@@ -38,9 +38,7 @@ namespace OTAH_MAUI.ViewModels
         public ListeSSRGMEViewModel(CMListModel selectedCM)
         {
             GMEListModels = new ObservableCollection<GHMGMEListModel>();
-            SelectedCM = new CMListModel();
-            // The constructor argument replaces the instance created just before, so a null
-            // argument makes LoadMainList throw on CMKey.
+            // A null argument makes LoadMainList throw on CMKey.
             SelectedCM = selectedCM;
             LoadMainList();
         }

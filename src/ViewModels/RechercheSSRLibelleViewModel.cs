@@ -48,16 +48,16 @@ namespace OTAH_MAUI.ViewModels
         {
             IsLoading = true;
             TarifsLibelleSSR = new ObservableCollection<TarifSSRPublic>();
-            System.Threading.Tasks.Task.Run(LoadDataAsync);
+            Task.Run(LoadDataAsync);
         }
 
-        private async System.Threading.Tasks.Task LoadDataAsync()
+        private async Task LoadDataAsync()
         {
             // The unfiltered list is cached so clearing the filter shows it again without a query.
-            _allTarifs = await System.Threading.Tasks.Task.Run(() => App.TarifSSRPublicMgr.GetTarif(selectedYear).ToList());
+            _allTarifs = await Task.Run(() => App.TarifSSRPublicMgr.GetTarif(selectedYear).ToList());
             // A filter typed during the load keeps its own results.
             if (string.IsNullOrWhiteSpace(_currentFilter))
-                TarifsLibelleSSR = await System.Threading.Tasks.Task.Run(() => new ObservableCollection<TarifSSRPublic>(_allTarifs));
+                TarifsLibelleSSR = await Task.Run(() => new ObservableCollection<TarifSSRPublic>(_allTarifs));
             IsLoading = false;
         }
 

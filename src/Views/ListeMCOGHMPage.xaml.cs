@@ -1,9 +1,11 @@
+using OTAH_MAUI.Models;
+
 namespace OTAH_MAUI.Views
 {
-	public partial class ListeMCOGHMPage : global::Microsoft.Maui.Controls.ContentPage
+	public partial class ListeMCOGHMPage : ContentPage
 	{
-		public OTAH_MAUI.Models.CMListModel SelectedCM { get; set; }
-		public ListeMCOGHMPage(OTAH_MAUI.Models.CMListModel selectedCM)
+		public CMListModel SelectedCM { get; set; }
+		public ListeMCOGHMPage(CMListModel selectedCM)
 		{
 			InitializeComponent();
 			SelectedCM = selectedCM;

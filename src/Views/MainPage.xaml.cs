@@ -15,10 +15,9 @@ public partial class MainPage : ContentPage
 		// Types.MCO and leaves Year1Button enabled.
 		SetTypeSelectedButton(MCOButton);
 		SetYearSelectedButton(Year2Button);
-		// These labels overwrite the XAML texts, so both places need to change together when the
-		// years move on.
-		Year1Button.Text = 2023.ToString();
-        Year2Button.Text = 2024.ToString();
+		// These labels overwrite the XAML texts with the years that the Years values stand for.
+		Year1Button.Text = ((int)Years.Annee_Precedente).ToString();
+        Year2Button.Text = ((int)Years.Annee_Courante).ToString();
         // The layout starts at opacity 0.1 in XAML and fades in on every appearance, including
         // returns from pushed pages.
         Appearing += MainPage_Appearing;

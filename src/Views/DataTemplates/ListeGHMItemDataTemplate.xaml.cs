@@ -35,7 +35,7 @@ public partial class ListeGHMItemDataTemplate : ContentView
         if (e is TappedEventArgs args && args.Parameter is GHMGMEListModel gme)
         {
             // This passes the full CMKey, not the three characters shown in the label.
-            await Navigation.PushAsync(new MCOTarifPage(gme.CMKey, 1.ToString(), true));
+            await Navigation.PushAsync(new MCOTarifPage(gme.CMKey, "1", true));
         }
     }
 }
