@@ -38,7 +38,7 @@ public partial class TauxEvolPage : ContentView
         var evolsView = new CollectionView
         {
             ItemsLayout = new LinearItemsLayout(ItemsLayoutOrientation.Vertical),
-            ItemTemplate = new DataTemplate(new ItemTemplateLoader { root = this }.LoadDataTemplate)
+            ItemTemplate = new DataTemplate(new ItemTemplateLoader().LoadDataTemplate)
         };
         evolsView.SetBinding(ItemsView.ItemsSourceProperty, "TauxEvols");
         evolsView.SetBinding(IsVisibleProperty, "HasEvols");
@@ -52,8 +52,6 @@ public partial class TauxEvolPage : ContentView
 
     private sealed partial class ItemTemplateLoader
     {
-        internal TauxEvolPage root;
-
         /// <summary>
         /// Builds one row; the list then gives it its TauxEvolDetailModel as binding context.
         /// </summary>
